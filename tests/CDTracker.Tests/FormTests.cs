@@ -10,10 +10,11 @@ namespace CDTracker.Tests
 {
     /// <summary>
     /// Drives Form1 as Program starts it, in a temporary working folder, through its buttons
-    /// and the controls it holds.
+    /// and the controls it holds. Run under stubs/cdrom/run with the TESTDISC folder in the drive.
     /// </summary>
     public class FormTests : IDisposable
     {
+        private static readonly string Mount = Environment.GetEnvironmentVariable("CDROM_MOUNT");
         private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly string startFolder = Environment.CurrentDirectory;
         private Form1 form;
@@ -30,6 +31,7 @@ namespace CDTracker.Tests
             {
                 open.Close();
             }
+            Environment.SetEnvironmentVariable("CDROM_MOUNT", Mount);
             Environment.CurrentDirectory = startFolder;
             Directory.Delete(folder, true);
         }
@@ -54,6 +56,34 @@ namespace CDTracker.Tests
         {
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(Find<ListBox>("CDsList"), new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Presses the button and, like a user, presses OK on each message box it shows.
+        /// </summary>
+        private int PressClosingMessageBoxes(Button button)
+        {
+            int closed = 0;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToList())
+                    {
+                        box.Controls.OfType<Button>().Single().PerformClick();
+                        closed++;
+                    }
+                };
+                timer.Start();
+                button.PerformClick();
+            }
+            return closed;
+        }
+
+        private void TakeOutTheDisc()
+        {
+            Environment.SetEnvironmentVariable("CDROM_MOUNT", null);
+            Find<Button>("DriveListRefreshBtn").PerformClick();
         }
 
         private static string[] Texts(TreeNodeCollection nodes)
@@ -149,6 +179,64 @@ namespace CDTracker.Tests
             File.Delete("CDDatabase.xml");
             form.Close();
             Assert.Equal(2, SavedCatalogue().SelectNodes("//CD").Count);
+        }
+    
+        [Fact]
+        public void StartAndRefreshListTheReadyDriveAndNoneWithoutADisc()
+        {
+            Start(false);
+            ComboBox drives = Find<ComboBox>("DriveCombo");
+            Assert.Equal(new[] { Mount + " - " + Mount }, drives.Items.Cast<string>());
+            Assert.Equal(0, drives.SelectedIndex);
+            Assert.True(drives.Enabled);
+
+            TakeOutTheDisc();
+            Assert.Empty(drives.Items);
+            Assert.False(drives.Enabled);
+        }
+
+        [Fact]
+        public void ToXmlCataloguesTheDiscAndAgainAddsOnlyWhatIsNew()
+        {
+            Start(false);
+            Button toXml = Find<Button>("button1");
+            Assert.Equal(1, PressClosingMessageBoxes(toXml));
+            Find<Button>("button2").PerformClick();
+            Assert.Equal(new[] { Mount }, Find<ListBox>("CDsList").Items.Cast<string>());
+            XmlNode disc = SavedCatalogue().SelectSingleNode("/*/CD");
+            Assert.Equal(Mount, disc.Attributes["Name"].Value);
+            Assert.Equal(new FileInfo(Path.Combine(Mount, "readme.txt")).Length.ToString(),
+                disc.SelectSingleNode("File[@Name='readme.txt']/@Size").Value);
+            Assert.NotNull(disc.SelectSingleNode("File[@Name='setup.ini']/@Size"));
+            Assert.NotNull(disc.SelectSingleNode("Folder[@Name='Docs']/File[@Name='manual.txt']/@FileSize"));
+            Assert.NotNull(disc.SelectSingleNode("Folder[@Name='Docs']/Folder[@Name='Old']/File[@Name='notes.txt']/@FileSize"));
+
+            string added = Path.Combine(Mount, "Docs", "Old", "added.txt");
+            File.WriteAllText(added, "new");
+            try
+            {
+                Assert.Equal(1, PressClosingMessageBoxes(toXml));
+            }
+            finally
+            {
+                File.Delete(added);
+            }
+            Find<Button>("button2").PerformClick();
+            XmlDocument again = SavedCatalogue();
+            Assert.Equal(1, again.SelectNodes("//CD").Count);
+            Assert.Equal(2, again.SelectNodes("//Folder").Count);
+            Assert.Equal(5, again.SelectNodes("//File").Count);
+            Assert.NotNull(again.SelectSingleNode("//Folder[@Name='Old']/File[@Name='added.txt']"));
+        }
+
+        [Fact]
+        public void ToXmlWithNoDriveAddsNothing()
+        {
+            Start(false);
+            TakeOutTheDisc();
+            Assert.Equal(0, PressClosingMessageBoxes(Find<Button>("button1")));
+            Find<Button>("button2").PerformClick();
+            Assert.False(SavedCatalogue().DocumentElement.HasChildNodes);
         }
     }
 }
