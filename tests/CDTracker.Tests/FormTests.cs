@@ -117,7 +117,7 @@ namespace CDTracker.Tests
         }
 
         [Fact]
-        public void SaveXmlWritesTheCatalogueAndRefillsTheList()
+        public void SaveXmlWritesTheCatalogueAndListsEachDiscOnce()
         {
             Start(true);
             File.Delete("CDDatabase.xml");
@@ -180,7 +180,7 @@ namespace CDTracker.Tests
             form.Close();
             Assert.Equal(2, SavedCatalogue().SelectNodes("//CD").Count);
         }
-    
+
         [Fact]
         public void StartAndRefreshListTheReadyDriveAndNoneWithoutADisc()
         {
