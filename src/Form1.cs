@@ -88,7 +88,11 @@ namespace CDTracker
 
         private void DiskLoadBtn_Click(object sender, EventArgs e)
         {
-            // Requires a selected item; SelectedIndex of -1 would throw here.
+            if (DriveCombo.SelectedIndex == -1)
+            {
+                return;
+            }
+
             string drivePath = DriveCombo.Items[DriveCombo.SelectedIndex].ToString().Substring(0, DriveCombo.Items[DriveCombo.SelectedIndex].ToString().IndexOf(" - "));
             string driveLabel = DriveCombo.Items[DriveCombo.SelectedIndex].ToString().Substring(DriveCombo.Items[DriveCombo.SelectedIndex].ToString().IndexOf(" - ") + 3);
 
