@@ -67,7 +67,7 @@ partial class Form1
             this.DriveListRefreshBtn.TabIndex = 2;
             this.DriveListRefreshBtn.Text = "Refresh";
             this.DriveListRefreshBtn.UseVisualStyleBackColor = true;
-            this.DriveListRefreshBtn.Click += new System.EventHandler(this.button1_Click);
+            this.DriveListRefreshBtn.Click += new System.EventHandler(this.DriveListRefreshBtn_Click);
             // 
             // DiskLoadBtn
             // 

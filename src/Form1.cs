@@ -81,7 +81,7 @@ namespace CDTracker
             FullCDListBox();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void DriveListRefreshBtn_Click(object sender, EventArgs e)
         {
             DriveComboLoad();
         }
