@@ -33,12 +33,12 @@ partial class Form1
             this.DriveCombo = new System.Windows.Forms.ComboBox();
             this.DriveListRefreshBtn = new System.Windows.Forms.Button();
             this.DiskLoadBtn = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.ToXMLBtn = new System.Windows.Forms.Button();
             this.CDsList = new System.Windows.Forms.ListBox();
             this.SearchBox = new System.Windows.Forms.TextBox();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
+            this.SaveXMLBtn = new System.Windows.Forms.Button();
+            this.SearchBtn = new System.Windows.Forms.Button();
+            this.AllToTreeBtn = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // CDContentTree
@@ -80,15 +80,15 @@ partial class Form1
             this.DiskLoadBtn.Visible = false;
             this.DiskLoadBtn.Click += new System.EventHandler(this.DiskLoadBtn_Click);
             // 
-            // button1
+            // ToXMLBtn
             // 
-            this.button1.Location = new System.Drawing.Point(203, 39);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "ToXML";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.ToXMLBtn.Location = new System.Drawing.Point(203, 39);
+            this.ToXMLBtn.Name = "ToXMLBtn";
+            this.ToXMLBtn.Size = new System.Drawing.Size(75, 23);
+            this.ToXMLBtn.TabIndex = 4;
+            this.ToXMLBtn.Text = "ToXML";
+            this.ToXMLBtn.UseVisualStyleBackColor = true;
+            this.ToXMLBtn.Click += new System.EventHandler(this.ToXMLBtn_Click);
             // 
             // CDsList
             // 
@@ -109,47 +109,47 @@ partial class Form1
             this.SearchBox.Size = new System.Drawing.Size(124, 20);
             this.SearchBox.TabIndex = 6;
             // 
-            // button2
+            // SaveXMLBtn
             // 
-            this.button2.Location = new System.Drawing.Point(203, 68);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 7;
-            this.button2.Text = "Save XML";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.SaveXMLBtn.Location = new System.Drawing.Point(203, 68);
+            this.SaveXMLBtn.Name = "SaveXMLBtn";
+            this.SaveXMLBtn.Size = new System.Drawing.Size(75, 23);
+            this.SaveXMLBtn.TabIndex = 7;
+            this.SaveXMLBtn.Text = "Save XML";
+            this.SaveXMLBtn.UseVisualStyleBackColor = true;
+            this.SaveXMLBtn.Click += new System.EventHandler(this.SaveXMLBtn_Click);
             // 
-            // button3
+            // SearchBtn
             // 
-            this.button3.Location = new System.Drawing.Point(203, 220);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(75, 23);
-            this.button3.TabIndex = 8;
-            this.button3.Text = "Search";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.SearchBtn.Location = new System.Drawing.Point(203, 220);
+            this.SearchBtn.Name = "SearchBtn";
+            this.SearchBtn.Size = new System.Drawing.Size(75, 23);
+            this.SearchBtn.TabIndex = 8;
+            this.SearchBtn.Text = "Search";
+            this.SearchBtn.UseVisualStyleBackColor = true;
+            this.SearchBtn.Click += new System.EventHandler(this.SearchBtn_Click);
             // 
-            // button4
+            // AllToTreeBtn
             // 
-            this.button4.Location = new System.Drawing.Point(203, 334);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(75, 23);
-            this.button4.TabIndex = 9;
-            this.button4.Text = "All to Tree";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.AllToTreeBtn.Location = new System.Drawing.Point(203, 334);
+            this.AllToTreeBtn.Name = "AllToTreeBtn";
+            this.AllToTreeBtn.Size = new System.Drawing.Size(75, 23);
+            this.AllToTreeBtn.TabIndex = 9;
+            this.AllToTreeBtn.Text = "All to Tree";
+            this.AllToTreeBtn.UseVisualStyleBackColor = true;
+            this.AllToTreeBtn.Click += new System.EventHandler(this.AllToTreeBtn_Click);
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(586, 502);
-            this.Controls.Add(this.button4);
-            this.Controls.Add(this.button3);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.AllToTreeBtn);
+            this.Controls.Add(this.SearchBtn);
+            this.Controls.Add(this.SaveXMLBtn);
             this.Controls.Add(this.SearchBox);
             this.Controls.Add(this.CDsList);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.ToXMLBtn);
             this.Controls.Add(this.DiskLoadBtn);
             this.Controls.Add(this.DriveListRefreshBtn);
             this.Controls.Add(this.DriveCombo);
@@ -170,12 +170,12 @@ partial class Form1
     private System.Windows.Forms.ComboBox DriveCombo;
     private System.Windows.Forms.Button DriveListRefreshBtn;
     private System.Windows.Forms.Button DiskLoadBtn;
-    private System.Windows.Forms.Button button1;
+    private System.Windows.Forms.Button ToXMLBtn;
     private System.Windows.Forms.ListBox CDsList;
     private System.Windows.Forms.TextBox SearchBox;
-    private System.Windows.Forms.Button button3;
-    private System.Windows.Forms.Button button2;
-    private System.Windows.Forms.Button button4;
+    private System.Windows.Forms.Button SearchBtn;
+    private System.Windows.Forms.Button SaveXMLBtn;
+    private System.Windows.Forms.Button AllToTreeBtn;
 
 }
 }

@@ -253,7 +253,7 @@ namespace CDTracker
             }
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void ToXMLBtn_Click(object sender, EventArgs e)
         {
             StartXMLCreating();
         }
@@ -345,7 +345,7 @@ namespace CDTracker
         }
         #endregion
 
-        private void button2_Click(object sender, EventArgs e)
+        private void SaveXMLBtn_Click(object sender, EventArgs e)
         {
             xmlDoc.Save(XmlFileName);
             FullCDListBox();
@@ -353,7 +353,7 @@ namespace CDTracker
         }
 
         List<XmlNode> FoundNodes;
-        private void button3_Click(object sender, EventArgs e)
+        private void SearchBtn_Click(object sender, EventArgs e)
         {
             // An empty search would match every named node, so it is ignored.
             if (SearchBox.Text == "")
@@ -364,10 +364,10 @@ namespace CDTracker
             SearchElements(xmlDoc.DocumentElement);
             Form2 fr = new Form2();
             fr.Text = "Searching for " + SearchBox.Text;
-            fr.textBox1.Text = "";
+            fr.ResultsBox.Text = "";
             foreach (XmlNode node in FoundNodes)
             {
-                fr.textBox1.AppendText(GetXPath(node) + "\r\n");
+                fr.ResultsBox.AppendText(GetXPath(node) + "\r\n");
             }
             fr.Show();
         }
@@ -411,7 +411,7 @@ namespace CDTracker
             }
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void AllToTreeBtn_Click(object sender, EventArgs e)
         {
             CDContentTree.Nodes.Clear();
             // Selecting each item in turn lets StartXmlReading reuse SelectedItem; the user's

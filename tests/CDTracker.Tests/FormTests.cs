@@ -121,7 +121,7 @@ namespace CDTracker.Tests
         {
             Start(true);
             File.Delete("CDDatabase.xml");
-            Find<Button>("button2").PerformClick();
+            Find<Button>("SaveXMLBtn").PerformClick();
             Assert.Equal(2, SavedCatalogue().SelectNodes("//CD").Count);
             Assert.Equal(new[] { "Alpha", "Zeta" }, Find<ListBox>("CDsList").Items.Cast<string>());
         }
@@ -151,7 +151,7 @@ namespace CDTracker.Tests
             Start(true);
             ListBox list = Find<ListBox>("CDsList");
             list.SelectedIndex = 1;
-            Find<Button>("button4").PerformClick();
+            Find<Button>("AllToTreeBtn").PerformClick();
             Assert.Equal(new[] { "Alpha", "Zeta" }, Texts(Find<TreeView>("CDContentTree").Nodes));
             Assert.Equal(1, list.SelectedIndex);
         }
@@ -161,7 +161,7 @@ namespace CDTracker.Tests
         {
             Start(true);
             TextBox search = Find<TextBox>("SearchBox");
-            Button searchButton = Find<Button>("button3");
+            Button searchButton = Find<Button>("SearchBtn");
             searchButton.PerformClick();
             Assert.Single(Application.OpenForms);
 
@@ -169,7 +169,7 @@ namespace CDTracker.Tests
             searchButton.PerformClick();
             Form2 results = Application.OpenForms.OfType<Form2>().Single();
             Assert.Equal("Searching for Txt", results.Text);
-            Assert.Equal(new[] { "Zeta/readme.txt", "Alpha/Docs/notes.TXT", "" }, results.textBox1.Lines);
+            Assert.Equal(new[] { "Zeta/readme.txt", "Alpha/Docs/notes.TXT", "" }, results.ResultsBox.Lines);
         }
 
         [Fact]
@@ -199,9 +199,9 @@ namespace CDTracker.Tests
         public void ToXmlCataloguesTheDiscAndAgainAddsOnlyWhatIsNew()
         {
             Start(false);
-            Button toXml = Find<Button>("button1");
+            Button toXml = Find<Button>("ToXMLBtn");
             Assert.Equal(1, PressClosingMessageBoxes(toXml));
-            Find<Button>("button2").PerformClick();
+            Find<Button>("SaveXMLBtn").PerformClick();
             Assert.Equal(new[] { Mount }, Find<ListBox>("CDsList").Items.Cast<string>());
             XmlNode disc = SavedCatalogue().SelectSingleNode("/*/CD");
             Assert.Equal(Mount, disc.Attributes["Name"].Value);
@@ -221,7 +221,7 @@ namespace CDTracker.Tests
             {
                 File.Delete(added);
             }
-            Find<Button>("button2").PerformClick();
+            Find<Button>("SaveXMLBtn").PerformClick();
             XmlDocument again = SavedCatalogue();
             Assert.Equal(1, again.SelectNodes("//CD").Count);
             Assert.Equal(2, again.SelectNodes("//Folder").Count);
@@ -234,8 +234,8 @@ namespace CDTracker.Tests
         {
             Start(false);
             TakeOutTheDisc();
-            Assert.Equal(0, PressClosingMessageBoxes(Find<Button>("button1")));
-            Find<Button>("button2").PerformClick();
+            Assert.Equal(0, PressClosingMessageBoxes(Find<Button>("ToXMLBtn")));
+            Find<Button>("SaveXMLBtn").PerformClick();
             Assert.False(SavedCatalogue().DocumentElement.HasChildNodes);
         }
     }
