@@ -183,13 +183,13 @@ namespace CDTracker
             string drivePath = DriveCombo.Items[DriveCombo.SelectedIndex].ToString().Substring(0, DriveCombo.Items[DriveCombo.SelectedIndex].ToString().IndexOf(" - "));
             string driveLabel = DriveCombo.Items[DriveCombo.SelectedIndex].ToString().Substring(DriveCombo.Items[DriveCombo.SelectedIndex].ToString().IndexOf(" - ") + 3);
 
-            XmlElement npelem = xmlDoc.CreateElement("CD");
-            XmlAttribute npattr = xmlDoc.CreateAttribute("Name");
-            npattr.Value = driveLabel;
-            npelem.Attributes.Append(npattr);
+            XmlElement cdElement = xmlDoc.CreateElement("CD");
+            XmlAttribute cdName = xmlDoc.CreateAttribute("Name");
+            cdName.Value = driveLabel;
+            cdElement.Attributes.Append(cdName);
             // Continue with the returned element, which may be the existing CD node rather than
             // the one just created.
-            npelem = AppendChildNode(root, npelem);
+            cdElement = AppendChildNode(root, cdElement);
 
             DirectoryInfo rootDir = new DirectoryInfo(drivePath);
             if (rootDir.Exists)
@@ -197,22 +197,22 @@ namespace CDTracker
                 DirectoryInfo[] subDirs = rootDir.GetDirectories();
                 foreach (DirectoryInfo subDir in subDirs)
                 {
-                    PutFilesFoldersToXML(subDir, npelem);
+                    PutFilesFoldersToXML(subDir, cdElement);
                 }
 
                 FileInfo[] files = rootDir.GetFiles();
                 foreach (FileInfo file in files)
                 {
-                    XmlElement filep = xmlDoc.CreateElement("File");
-                    XmlAttribute filepe = xmlDoc.CreateAttribute("Name");
-                    filepe.Value = file.Name;
-                    filep.Attributes.Append(filepe);
-                    XmlAttribute fileps = xmlDoc.CreateAttribute("Size");
+                    XmlElement fileElement = xmlDoc.CreateElement("File");
+                    XmlAttribute fileName = xmlDoc.CreateAttribute("Name");
+                    fileName.Value = file.Name;
+                    fileElement.Attributes.Append(fileName);
+                    XmlAttribute fileSize = xmlDoc.CreateAttribute("Size");
                     // Root-level files store their length under "Size", while nested files use
                     // "FileSize".
-                    fileps.Value = file.Length.ToString();
-                    filep.Attributes.Append(fileps);
-                    filep = AppendChildNode(npelem, filep);
+                    fileSize.Value = file.Length.ToString();
+                    fileElement.Attributes.Append(fileSize);
+                    fileElement = AppendChildNode(cdElement, fileElement);
                 }
             }
             MessageBox.Show("Finished");
@@ -227,29 +227,29 @@ namespace CDTracker
         {
             if (!baseDir.Exists)                return;
 
-            XmlElement filename = xmlDoc.CreateElement("Folder");
-            XmlAttribute fid = xmlDoc.CreateAttribute("Name");
-            fid.Value = baseDir.Name;
-            filename.Attributes.Append(fid);
-            filename = AppendChildNode(baseNode,filename);
+            XmlElement folderElement = xmlDoc.CreateElement("Folder");
+            XmlAttribute folderName = xmlDoc.CreateAttribute("Name");
+            folderName.Value = baseDir.Name;
+            folderElement.Attributes.Append(folderName);
+            folderElement = AppendChildNode(baseNode,folderElement);
 
             DirectoryInfo[] subDirs = baseDir.GetDirectories();
             foreach (DirectoryInfo subDir in subDirs)
             {
-                PutFilesFoldersToXML(subDir, filename);
+                PutFilesFoldersToXML(subDir, folderElement);
             }
 
             FileInfo[] files = baseDir.GetFiles();
             foreach (FileInfo file in files)
             {
-                XmlElement filep = xmlDoc.CreateElement("File");
-                XmlAttribute filepe = xmlDoc.CreateAttribute("Name");
-                filepe.Value = file.Name;
-                filep.Attributes.Append(filepe);
-                XmlAttribute fileps = xmlDoc.CreateAttribute("FileSize");
-                fileps.Value = file.Length.ToString();
-                filep.Attributes.Append(fileps);
-                filep = AppendChildNode(filename, filep);
+                XmlElement fileElement = xmlDoc.CreateElement("File");
+                XmlAttribute fileName = xmlDoc.CreateAttribute("Name");
+                fileName.Value = file.Name;
+                fileElement.Attributes.Append(fileName);
+                XmlAttribute fileSize = xmlDoc.CreateAttribute("FileSize");
+                fileSize.Value = file.Length.ToString();
+                fileElement.Attributes.Append(fileSize);
+                fileElement = AppendChildNode(folderElement, fileElement);
             }
         }
 
