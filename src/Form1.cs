@@ -272,9 +272,9 @@ namespace CDTracker
         {
             CDsList.Items.Clear();
             XmlNodeList cdList = xmlDoc.SelectNodes("//CD");
-            foreach (XmlNode cdName in cdList)
+            foreach (XmlNode cdNode in cdList)
             {
-                CDsList.Items.Add(cdName.Attributes.GetNamedItem("Name").Value);
+                CDsList.Items.Add(cdNode.Attributes.GetNamedItem("Name").Value);
             }
         }
 
@@ -285,13 +285,13 @@ namespace CDTracker
         private void StartXmlReading()
         {
             string CDTitle = CDsList.SelectedItem.ToString();
-            XmlNode baseDir = null;
+            XmlNode selectedCD = null;
             foreach (XmlNode cdNode in xmlDoc.SelectNodes("//CD"))
             {
                 XmlNode cdName = cdNode.Attributes.GetNamedItem("Name");
                 if (cdName != null && cdName.Value == CDTitle)
                 {
-                    baseDir = cdNode;
+                    selectedCD = cdNode;
                     break;
                 }
             }
@@ -299,24 +299,24 @@ namespace CDTracker
             baseNode.Name = CDTitle;
             baseNode.Text = CDTitle;
             CDContentTree.Nodes.Add(baseNode); 
-            // baseDir stays null if no CD matches the selected title, and this line then throws.
-            foreach (XmlNode xmlnode in baseDir.ChildNodes)
+            // selectedCD stays null if no CD matches the selected title, and this line then throws.
+            foreach (XmlNode xmlnode in selectedCD.ChildNodes)
             {
                 GetAllDataFromXML(xmlnode, baseNode);
             }
         }
 
-        public void GetAllDataFromXML(XmlNode baseDir, TreeNode baseNode)
+        public void GetAllDataFromXML(XmlNode baseElement, TreeNode baseNode)
         {
             TreeNode Node = new TreeNode();
-            Node.Name = baseDir.Attributes.GetNamedItem("Name").Value;
-            Node.Text = baseDir.Attributes.GetNamedItem("Name").Value;
+            Node.Name = baseElement.Attributes.GetNamedItem("Name").Value;
+            Node.Text = baseElement.Attributes.GetNamedItem("Name").Value;
             baseNode.Nodes.Add(Node);
 
             // Folders are distinguished from files by having child nodes, so an empty folder is
             // listed with the files. Subfolders are added before files to match the layout built
             // from the drive.
-            foreach (XmlNode xmlnode in baseDir.ChildNodes)
+            foreach (XmlNode xmlnode in baseElement.ChildNodes)
             {
                 if (xmlnode.HasChildNodes)
                 {
@@ -324,7 +324,7 @@ namespace CDTracker
                 }
             }
             
-            foreach (XmlNode xmlnode in baseDir.ChildNodes)
+            foreach (XmlNode xmlnode in baseElement.ChildNodes)
             {
                 if (!xmlnode.HasChildNodes)
                 {
