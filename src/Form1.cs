@@ -367,28 +367,28 @@ namespace CDTracker
             fr.ResultsBox.Text = "";
             foreach (XmlNode node in FoundNodes)
             {
-                fr.ResultsBox.AppendText(GetXPath(node) + "\r\n");
+                fr.ResultsBox.AppendText(GetPath(node) + "\r\n");
             }
             fr.Show();
         }
 
-        private void SearchElements(XmlNode Searcher)
+        private void SearchElements(XmlNode node)
         {
             try
             {
-                XmlNode attribute = Searcher.Attributes.GetNamedItem("Name");
+                XmlNode attribute = node.Attributes.GetNamedItem("Name");
                 // The match is a case-insensitive substring test; for example "ab" matches
                 // "Cab.TXT".
-                string attris =attribute.Value.ToUpper();
-                if(attris.IndexOf(SearchBox.Text.ToUpper()) > -1)
+                string upperName =attribute.Value.ToUpper();
+                if(upperName.IndexOf(SearchBox.Text.ToUpper()) > -1)
                 {
-                    FoundNodes.Add(Searcher);
+                    FoundNodes.Add(node);
                 }
             }
             catch { } // Some nodes dont need Name and for unknown reason fails to check, not dangerous this way
-            if(Searcher.HasChildNodes)
+            if(node.HasChildNodes)
             {
-                foreach (XmlNode searched in Searcher.ChildNodes)
+                foreach (XmlNode searched in node.ChildNodes)
                 {
                     SearchElements(searched);
                 }
@@ -397,9 +397,9 @@ namespace CDTracker
 
         /// <summary>
         /// Builds a readable path such as "DiscLabel/Folder/file.txt" by walking up to the CD
-        /// element, which is a direct child of the root. It is not a real XPath.
+        /// element, which is a direct child of the root.
         /// </summary>
-        private string GetXPath(XmlNode ToBePathed)
+        private string GetPath(XmlNode ToBePathed)
         {
             if(ToBePathed.ParentNode == xmlDoc.DocumentElement)
             {
@@ -407,7 +407,7 @@ namespace CDTracker
             }
             else
             {
-                return GetXPath(ToBePathed.ParentNode) + "/" + ToBePathed.Attributes.GetNamedItem("Name").Value;
+                return GetPath(ToBePathed.ParentNode) + "/" + ToBePathed.Attributes.GetNamedItem("Name").Value;
             }
         }
 
