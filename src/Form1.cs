@@ -58,10 +58,10 @@ namespace CDTracker
                     // Entries have the form "{drive name} - {label}", for example "D:\ - MYDISC";
                     // handlers split on the first " - " to recover both parts. Drives with no disc
                     // loaded are skipped.
-                    string str = drive.IsReady ? string.Format("{1} - {0}", drive.VolumeLabel, drive.Name) : null;
-
-                    if (str != null) 
-                    { DriveCombo.Items.Add(str); }
+                    if (drive.IsReady)
+                    {
+                        DriveCombo.Items.Add(string.Format("{1} - {0}", drive.VolumeLabel, drive.Name));
+                    }
                 }
             }
             // With no ready optical drive the combo is disabled and SelectedIndex stays at -1,
